@@ -70,7 +70,7 @@ public class Transform : Component {
 	public Transform parent;
 
 	public void Translate(Vector3 translation, Space relativeTo = Space.Self) {
-		var move = new System.Numerics.Vector3(translation.x, translation.y, translation.z);
+		System.Numerics.Vector3 move = new System.Numerics.Vector3(translation.x, translation.y, translation.z);
 		if (relativeTo == Space.Self) move = System.Numerics.Vector3.Transform(move, rotation);
 		position = new Vector3(position.x + move.X, position.y + move.Y, position.z + move.Z);
 	}
