@@ -9,8 +9,7 @@ public class SM_moveThis : MonoBehaviour {
 	public bool local = true;
 	
 	public void  Update (){
-		bool kLocal = true;
-		if (local == kLocal) {
+		if (local == true) {
 			// Speeds are units per second along the object's own axes, Translate's default.
 			transform.Translate(new Vector3(translationSpeedX, translationSpeedY, translationSpeedZ) * Time.deltaTime);
 		}
