@@ -41,7 +41,6 @@ public class SM_TransRimShaderIrisator : MonoBehaviour {
 			timeGoes -= (Time.deltaTime * speed);
 		}
 		
-		float currStr = timeGoes;
-		renderer.material.SetFloat("_AllPower", currStr);
+		renderer.material.SetFloat("_AllPower", timeGoes);
 	}
 }
